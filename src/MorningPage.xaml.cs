@@ -1,0 +1,61 @@
+using System.Collections.ObjectModel;
+using Xamarin.Forms;
+
+namespace Azkary
+{
+	public partial class MorningPage : ContentPage
+	{
+		ObservableCollection<AzkarSleep> azkars = new ObservableCollection<AzkarSleep>();
+		public MorningPage()
+		{
+			InitializeComponent();
+			NavigationPage.SetHasNavigationBar(this, false);
+			LoadData();
+		}
+		public void LoadData()
+		{
+			azkars.Add(new AzkarSleep()
+			{
+				Zekr = "اللَّهُ لَا إِلَٰهَ إِلَّا هُوَ الْحَيُّ الْقَيُّومُ، لَا تَأْخُذُهُ سِنَةٌ وَلَا نَوْمٌ، لَهُ مَا فِي السَّمَاوَاتِ وَمَا فِي الْأَرْضِ، مَنْ ذَا الَّذِي يَشْفَعُ عِنْدَهُ إِلَّا بِإِذْنِهِ، يَعْلَمُ مَا بَيْنَ أَيْدِيهِمْ وَمَا خَلْفَهُمْ، وَلَا يُحِيطُونَ بِشَيْءٍ مِنْ عِلْمِهِ إِلَّا بِمَا شَاءَ، وَسِعَ كُرْسِيُّهُ السَّمَاوَاتِ وَالْأَرْضَ، وَلَا يَئُودُهُ حِفْظُهُمَا، وَهُوَ الْعَلِيُّ الْعَظِيمُ",
+				Num = "عدد المرات : ١"
+			});
+			azkars.Add(new AzkarSleep()
+			{
+				Zekr = "أَصْبَحْنَا وَأَصْبَحَ الْمُلْكُ لِلَّهِ، وَالْحَمْدُ لِلَّهِ، لَا إِلَهَ إِلَّا اللَّهُ وَحْدَهُ لَا شَرِيكَ لَهُ، لَهُ الْمُلْكُ وَلَهُ الْحَمْدُ وَهُوَ عَلَى كُلِّ شَيْءٍ قَدِيرٌ",
+				Num = "عدد المرات : ١"
+			});
+			azkars.Add(new AzkarSleep()
+			{
+				Zekr = "اللَّهُمَّ بِكَ أَصْبَحْنَا، وَبِكَ أَمْسَيْنَا، وَبِكَ نَحْيَا، وَبِكَ نَمُوتُ، وَإِلَيْكَ النُّشُورُ",
+				Num = "عدد المرات : ١"
+			});
+			azkars.Add(new AzkarSleep()
+			{
+				Zekr = "بِسْمِ اللَّهِ الَّذِي لَا يَضُرُّ مَعَ اسْمِهِ شَيْءٌ فِي الْأَرْضِ وَلَا فِي السَّمَاءِ وَهُوَ السَّمِيعُ الْعَلِيمُ",
+				Num = "عدد المرات : ٣"
+			});
+			azkars.Add(new AzkarSleep()
+			{
+				Zekr = "رَضِيتُ بِاللَّهِ رَبًّا، وَبِالْإِسْلَامِ دِينًا، وَبِمُحَمَّدٍ صَلَّى اللَّهُ عَلَيْهِ وَسَلَّمَ نَبِيًّا",
+				Num = "عدد المرات : ٣"
+			});
+			azkars.Add(new AzkarSleep()
+			{
+				Zekr = "حَسْبِيَ اللَّهُ لَا إِلَهَ إِلَّا هُوَ عَلَيْهِ تَوَكَّلْتُ وَهُوَ رَبُّ الْعَرْشِ الْعَظِيمِ",
+				Num = "عدد المرات : ٧"
+			});
+			azkars.Add(new AzkarSleep()
+			{
+				Zekr = "سُبْحَانَ اللَّهِ وَبِحَمْدِهِ",
+				Num = "عدد المرات : ١٠٠"
+			});
+			lst.ItemsSource = azkars;
+		}
+		void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+		{
+			var x = (AzkarSleep)e.SelectedItem;
+			var name = x.Zekr;
+			DependencyService.Get<IShareService>().SharePageLink(name);
+		}
+	}
+}
