@@ -1,8 +1,3 @@
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
-using System.Runtime.CompilerServices;
-using Azkary;
-
 namespace Azkary
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Azkary
 {
