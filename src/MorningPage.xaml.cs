@@ -53,9 +53,8 @@ namespace Azkary
 		}
 		void Handle_ItemSelected(object sender, SelectedItemChangedEventArgs e)
 		{
-			var x = (AzkarSleep)e.SelectedItem;
-			var name = x.Zekr;
-			DependencyService.Get<IShareService>().SharePageLink(name);
+			var azkar = (AzkarSleep)e.SelectedItem;
+			DependencyService.Get<IShareService>().SharePageLink(azkar.Zekr);
 		}
 	}
 }

@@ -312,14 +312,13 @@ namespace Azkary
 		{
 			// The cast holds because ItemsSource is azkars, which contains only AzkarSleep
 			// objects.
-			var x = (AzkarSleep)e.SelectedItem;
+			var azkar = (AzkarSleep)e.SelectedItem;
 			// Only the supplication text is shared. The Num count label is left out of what is
 			// shared.
-			var name = x.Zekr;
 			// Looks up the platform implementation of IShareService registered with
 			// DependencyService and hands it the text. Sharing itself happens in that platform
 			// code.
-			DependencyService.Get<IShareService>().SharePageLink(name);
+			DependencyService.Get<IShareService>().SharePageLink(azkar.Zekr);
 		}
 		}
 	}
